@@ -14,7 +14,7 @@ public class controlMenuPanel : MonoBehaviour {
 
 		selectHorseCount = PlayerPrefs.GetInt("selectHorse", 0);
 
-		selectHorse(5);
+		selectHorse(selectHorseCount);
 	}
 
 	void Update () {
