@@ -26,8 +26,8 @@ public class CarToPoint : MonoBehaviour {
 			Debug.Log("Yeni Oluşturuldu");
 			PlayerPrefs.SetString("PlayedLevel", ToLevel.ToString()+",");
 		}else{
-			// Substring test: with "12," stored, level 1 or 2 counts as already played.
-			if (PlayerPrefs.GetString("PlayedLevel").IndexOf(ToLevel.ToString())<0){
+			// Whole entries only: with "12," stored, level 1 or 2 is not yet played.
+			if ((","+PlayerPrefs.GetString("PlayedLevel")).IndexOf(","+ToLevel.ToString()+",")<0){
 			Debug.Log("Ustune eklendi: "+PlayerPrefs.GetString("PlayedLevel"));	
 			string BenOynandim = PlayerPrefs.GetString("PlayedLevel");
 			PlayerPrefs.SetString("PlayedLevel", BenOynandim+string.Empty+ToLevel.ToString()+",");

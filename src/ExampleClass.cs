@@ -86,8 +86,8 @@ public class ExampleClass : MonoBehaviour {
 			}
 
 
-			// Degrees per frame: full right at 60 fps turns 60 degrees a second.
-			transform.Rotate (new Vector3(0,MovementJoystick.GetAxis("Horizontal"),0));
+			// Full right turns 60 degrees a second at any frame rate.
+			transform.Rotate (new Vector3(0,MovementJoystick.GetAxis("Horizontal")*60*Time.deltaTime,0));
 			// At gravity 20 and 60 fps, y drops about 0.33 each frame.
 			moveDirection.y -= gravity * Time.deltaTime;
 			controller.Move (moveDirection * Time.deltaTime);

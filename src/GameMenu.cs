@@ -37,7 +37,7 @@ public class GameMenu : MonoBehaviour
 
 		GameObject.Find("Camera").GetComponent<AudioSource>().Play();
 
-		Application.OpenURL("market://details?id=Galdelio Games");
+		Application.OpenURL("market://search?q=pub:Galdelio%20Games");
 	}
 
 	public void ToGame(string gameId){

@@ -32,7 +32,8 @@ public class MenuTests : GameTest {
 		Application.openedURL = null;
 		menu.MoreGames();
 		Assert.True(click.isPlaying);
-		Assert.StartsWith("market://details?id=", Application.openedURL);
+		Assert.StartsWith("market://search?q=pub:", Application.openedURL);
+		Assert.True(Uri.IsWellFormedUriString(Application.openedURL, UriKind.Absolute));
 	}
 
 	[Fact]
