@@ -30,7 +30,7 @@ public class CarToPoint : MonoBehaviour {
 			if ((","+PlayerPrefs.GetString("PlayedLevel")).IndexOf(","+ToLevel.ToString()+",")<0){
 			Debug.Log("Ustune eklendi: "+PlayerPrefs.GetString("PlayedLevel"));	
 			string BenOynandim = PlayerPrefs.GetString("PlayedLevel");
-			PlayerPrefs.SetString("PlayedLevel", BenOynandim+string.Empty+ToLevel.ToString()+",");
+			PlayerPrefs.SetString("PlayedLevel", BenOynandim+ToLevel.ToString()+",");
 			}	
 		}
 			
