@@ -22,7 +22,7 @@ public class AdmobInterstitial : MonoBehaviour {
 		}
 		
 		reklamObjesi = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");
-	    reklamObjesi.AdClosed += new System.EventHandler<System.EventArgs>(YeniReklamAl);
+	    reklamObjesi.AdClosed += YeniReklamAl;
 	
 		YeniReklamAl(null, null);
 		

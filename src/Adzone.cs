@@ -11,7 +11,7 @@ public class Adzone : MonoBehaviour {
 	void Start () {
 		
 		reklamObjesiInt = new InterstitialAd("YOUR_ADZONE_INTERSTITIAL_AD_UNIT_ID");
-	    reklamObjesiInt.AdClosed += new System.EventHandler<System.EventArgs>(YeniReklamAl);
+	    reklamObjesiInt.AdClosed += YeniReklamAl;
 		
 		YeniReklamAl(null, null);
 		
